@@ -243,7 +243,7 @@ namespace API_Demo_Engagement_Binder
 
         public bool UseTemplate { get; set; }
 
-        public string BinderTemplatePath { get; set; }
+        public string BinderTemplatePath { get; set; } = string.Empty;
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
@@ -1396,13 +1396,12 @@ namespace API_Demo_Engagement_Binder
                         {
                             csv.Configuration.RegisterClassMap<BinderObjectMap>();
                             // Header names match the class map regardless of letter case.
-                            csv.Configuration.IsHeaderCaseSensitive = false;
-                            // A mapped field missing from the file's header throws here. The catch
-                            // below reports it as a formatting error and leaves the Add button
-                            // disabled.
-                            csv.Configuration.WillThrowOnMissingField = true;
+                            csv.Configuration.PrepareHeaderForMatch = (header, index) => header.ToLower();
+                            // A mapped field missing from the file's header throws when the rows
+                            // are read. The catch below reports it as a formatting error and leaves
+                            // the Add button disabled.
                             // Blank lines in the file produce no row.
-                            csv.Configuration.SkipEmptyRecords = true;
+                            csv.Configuration.IgnoreBlankLines = true;
 
                             // GetRecords reads lazily from the open file. ToList must run inside
                             // the using block so every row is read before the reader is disposed.
