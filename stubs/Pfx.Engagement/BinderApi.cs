@@ -64,24 +64,15 @@ namespace Pfx.Engagement.API.Binder
             {
                 throw new FileNotFoundException($"The binder template {templatePath} does not exist.");
             }
-            data.Binders.Add(new BinderResponseDto
+            BinderResponseDto binder = new BinderResponseDto
             {
                 BinderGuid = new BinderGuid { Guid = Guid.NewGuid() },
                 FileRoomGuid = request.FileRoomId,
                 ClientGuid = request.ClientId,
-                BinderId = request.BinderIndex,
-                BinderName = request.BinderName,
-                Description = request.Description,
-                BinderTypeId = request.BinderType,
-                ChargeCode = request.ChargeCode,
-                LeadPartner = request.LeadPartner,
-                Sequence = request.PeriodSequenceTypeId,
-                PeriodNumber = request.PeriodNumber,
-                CyeDate = request.YearEndDate,
-                CpbDate = request.BeginningDate,
-                CpeDate = request.EndingDate,
-                DueDate = request.DueDate
-            });
+                LeadPartner = request.LeadPartner
+            };
+            SetFields(binder, request);
+            data.Binders.Add(binder);
             data.Save();
         }
 
@@ -93,18 +84,8 @@ namespace Pfx.Engagement.API.Binder
         {
             DataContext data = DataContext.Load();
             BinderResponseDto binder = Find(data, request.FileRoomId, request.BinderId);
-            binder.BinderId = request.BinderIndex;
-            binder.BinderName = request.BinderName;
-            binder.Description = request.Description;
-            binder.BinderTypeId = request.BinderType;
-            binder.ChargeCode = request.ChargeCode;
+            SetFields(binder, request);
             binder.LeadPartner = data.Staff.FirstOrDefault(s => s.Name == request.LeadPartner)?.StaffGuid;
-            binder.Sequence = request.PeriodSequenceTypeId;
-            binder.PeriodNumber = request.PeriodNumber;
-            binder.CyeDate = request.YearEndDate;
-            binder.CpbDate = request.BeginningDate;
-            binder.CpeDate = request.EndingDate;
-            binder.DueDate = request.DueDate;
             binder.ReportReleaseDate = request.ReportReleaseDate;
             binder.DateOfReport = request.DateOfReport;
             binder.DocumentCompletionDate = request.DCDOverridden ? request.DCD : (DateTime?)null;
@@ -145,6 +126,21 @@ namespace Pfx.Engagement.API.Binder
 
         public void BulkUnAssign(IApiContext context, BulkUnassignTeamsRequestDto request) =>
             UnAssign(request.BinderTeam.Select(p => ((Guid)p.Item1, (Guid)p.Item2)), data => data.BinderTeams);
+
+        private static void SetFields(BinderResponseDto binder, BinderRequestDto request)
+        {
+            binder.BinderId = request.BinderIndex;
+            binder.BinderName = request.BinderName;
+            binder.Description = request.Description;
+            binder.BinderTypeId = request.BinderType;
+            binder.ChargeCode = request.ChargeCode;
+            binder.Sequence = request.PeriodSequenceTypeId;
+            binder.PeriodNumber = request.PeriodNumber;
+            binder.CyeDate = request.YearEndDate;
+            binder.CpbDate = request.BeginningDate;
+            binder.CpeDate = request.EndingDate;
+            binder.DueDate = request.DueDate;
+        }
 
         private static BinderResponseDto Find(DataContext data, Guid fileRoomGuid, Guid binderGuid) =>
             data.Binders.FirstOrDefault(b => b.FileRoomGuid == fileRoomGuid && b.BinderGuid == binderGuid)
@@ -224,13 +220,12 @@ namespace Pfx.Engagement.API.Binder
         public override string ToString() => Name;
     }
 
-    public class BinderAddRequestDto
+    /// <summary>
+    /// The fields that adding and updating a binder both send.
+    /// </summary>
+    public abstract class BinderRequestDto
     {
         public FileRoomGuid FileRoomId { get; set; }
-
-        public FileRoomGuid CentralFileRoomId { get; set; }
-
-        public ClientGuid ClientId { get; set; }
 
         public string BinderIndex { get; set; }
 
@@ -253,35 +248,20 @@ namespace Pfx.Engagement.API.Binder
         public DateTime EndingDate { get; set; }
 
         public DateTime DueDate { get; set; }
+    }
+
+    public class BinderAddRequestDto : BinderRequestDto
+    {
+        public FileRoomGuid CentralFileRoomId { get; set; }
+
+        public ClientGuid ClientId { get; set; }
 
         public StaffGuid LeadPartner { get; set; }
     }
 
-    public class BinderUpdateRequestDto
+    public class BinderUpdateRequestDto : BinderRequestDto
     {
         public Guid BinderId { get; set; }
-
-        public FileRoomGuid FileRoomId { get; set; }
-
-        public string BinderIndex { get; set; }
-
-        public string BinderName { get; set; }
-
-        public string Description { get; set; }
-
-        public int BinderType { get; set; }
-
-        public string ChargeCode { get; set; }
-
-        public DateTime YearEndDate { get; set; }
-
-        public PeriodSequence PeriodSequenceTypeId { get; set; }
-
-        public int PeriodNumber { get; set; }
-
-        public DateTime BeginningDate { get; set; }
-
-        public DateTime EndingDate { get; set; }
 
         public DateTime ReportReleaseDate { get; set; }
 
@@ -294,8 +274,6 @@ namespace Pfx.Engagement.API.Binder
         public DateTime RetentionPeriodEndDate { get; set; }
 
         public DateTime DateOfReport { get; set; }
-
-        public DateTime DueDate { get; set; }
 
         /// <summary>
         /// The lead partner's name as the form shows it, or "&lt;None&gt;".
