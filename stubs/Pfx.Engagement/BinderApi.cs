@@ -149,12 +149,13 @@ namespace Pfx.Engagement.API.Binder
         private static void Assign(FileRoomGuid fileRoom, List<BinderGuid> binders, IEnumerable<TypedGuid> members, Func<DataContext, List<(Guid, Guid)>> links)
         {
             DataContext data = DataContext.Load();
+            List<(Guid, Guid)> assigned = links(data);
             foreach (BinderGuid binder in binders)
             {
                 Find(data, fileRoom, binder);
-                foreach (TypedGuid member in members.Where(m => !links(data).Contains((binder, m))))
+                foreach (TypedGuid member in members.Where(m => !assigned.Contains((binder, m))))
                 {
-                    links(data).Add((binder, member));
+                    assigned.Add((binder, member));
                 }
             }
             data.Save();
@@ -163,7 +164,8 @@ namespace Pfx.Engagement.API.Binder
         private static void UnAssign(IEnumerable<(Guid, Guid)> pairs, Func<DataContext, List<(Guid, Guid)>> links)
         {
             DataContext data = DataContext.Load();
-            links(data).RemoveAll(pairs.Contains);
+            List<(Guid, Guid)> removed = pairs.ToList();
+            links(data).RemoveAll(removed.Contains);
             data.Save();
         }
     }
