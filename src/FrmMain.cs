@@ -528,8 +528,8 @@ namespace API_Demo_Engagement_Binder
             chkUpdateBinderRetentionPeriodEndDate.Checked = false;
 
             // A single space as the custom format makes the picker display blank, which is how a
-            // missing date is shown. Value still holds a date, and that date is what the update
-            // request sends.
+            // missing date is shown. Value still holds a date, but the update request sends no
+            // date for a blank picker.
             dtpUpdateBinderYearEndDate.CustomFormat = " ";
             dtpUpdateBinderYearEndDate.Format = DateTimePickerFormat.Custom;
 
@@ -1023,18 +1023,18 @@ namespace API_Demo_Engagement_Binder
                         Description = txtUpdateBinderDescription.Text,
                         BinderType = BinderTypes.Where(s => s.Name == cbUpdateBinderBinderType.Text).Select(b => b.BinderTypeId).DefaultIfEmpty().Single(),
                         ChargeCode = txtUpdateBinderChargeCode.Text,
-                        YearEndDate = dtpUpdateBinderYearEndDate.Value.ToUniversalTime(),
+                        YearEndDate = dtpUpdateBinderYearEndDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderYearEndDate.Value.ToUniversalTime(),
                         PeriodSequenceTypeId = (PeriodSequence)Enum.Parse(typeof(PeriodSequence), cbUpdateBinderPeriodType.Text),
                         PeriodNumber = int.Parse(cbUpdateBinderPeriod.Text),
-                        BeginningDate = dtpUpdateBinderBeginningDate.Value.ToUniversalTime(),
-                        EndingDate = dtpUpdateBinderEndingDate.Value.ToUniversalTime(),
-                        ReportReleaseDate = dtpUpdateBinderReportReleaseDate.Value.ToUniversalTime(),
+                        BeginningDate = dtpUpdateBinderBeginningDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderBeginningDate.Value.ToUniversalTime(),
+                        EndingDate = dtpUpdateBinderEndingDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderEndingDate.Value.ToUniversalTime(),
+                        ReportReleaseDate = dtpUpdateBinderReportReleaseDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderReportReleaseDate.Value.ToUniversalTime(),
                         DCD = dtpUpdateBinderDocumentCompletionDate.Value.ToUniversalTime(),
                         DCDOverridden = chkUpdateBinderDcdOverridden.Checked,
                         RetentionOverridden = chkUpdateBinderRetentionPeriodEndDate.Checked,
                         RetentionPeriodEndDate = dtpUpdateBinderRetentionPeriodEndDate.Value.ToUniversalTime(),
-                        DateOfReport = dtpUpdateBinderDateOfReport.Value.ToUniversalTime(),
-                        DueDate = dtpUpdateBinderDueDate.Value.ToUniversalTime(),
+                        DateOfReport = dtpUpdateBinderDateOfReport.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderDateOfReport.Value.ToUniversalTime(),
+                        DueDate = dtpUpdateBinderDueDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderDueDate.Value.ToUniversalTime(),
                         LeadPartner = cbUpdateBinderLeadPartner.Text,
                         DCDRLastChangedDate = DateTime.UtcNow,
                     };

@@ -239,17 +239,17 @@ namespace Pfx.Engagement.API.Binder
 
         public string ChargeCode { get; set; }
 
-        public DateTime YearEndDate { get; set; }
+        public DateTime? YearEndDate { get; set; }
 
         public PeriodSequence PeriodSequenceTypeId { get; set; }
 
         public int PeriodNumber { get; set; }
 
-        public DateTime BeginningDate { get; set; }
+        public DateTime? BeginningDate { get; set; }
 
-        public DateTime EndingDate { get; set; }
+        public DateTime? EndingDate { get; set; }
 
-        public DateTime DueDate { get; set; }
+        public DateTime? DueDate { get; set; }
     }
 
     public class BinderAddRequestDto : BinderRequestDto
@@ -265,7 +265,7 @@ namespace Pfx.Engagement.API.Binder
     {
         public Guid BinderId { get; set; }
 
-        public DateTime ReportReleaseDate { get; set; }
+        public DateTime? ReportReleaseDate { get; set; }
 
         public DateTime DCD { get; set; }
 
@@ -275,7 +275,7 @@ namespace Pfx.Engagement.API.Binder
 
         public DateTime RetentionPeriodEndDate { get; set; }
 
-        public DateTime DateOfReport { get; set; }
+        public DateTime? DateOfReport { get; set; }
 
         /// <summary>
         /// The lead partner's name as the form shows it, or "&lt;None&gt;".

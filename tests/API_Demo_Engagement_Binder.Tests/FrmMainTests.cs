@@ -189,6 +189,8 @@ namespace API_Demo_Engagement_Binder.Tests
                 BinderResponseDto binder = ui.Store.Binders.Single(b => b.BinderId == "2026-002");
                 Assert.Equal(("Globex Tax 2026 amended", PeriodSequence.Month, 5), (binder.BinderName, binder.Sequence, binder.PeriodNumber));
                 Assert.Equal("05000000-0000-0000-0000-000000000003", binder.LeadPartner.ToString());
+                Assert.Equal(new DateTime?[] { null, null, null }, new[] { binder.DueDate, binder.ReportReleaseDate, binder.DateOfReport });
+                Assert.NotNull(binder.CyeDate);
             }
         }
 
