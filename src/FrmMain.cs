@@ -1021,7 +1021,7 @@ namespace API_Demo_Engagement_Binder
                         BinderIndex = txtUpdateBinderIndex.Text,
                         BinderName = txtUpdateBinderName.Text,
                         Description = txtUpdateBinderDescription.Text,
-                        BinderType = BinderTypes.Where(s => s.Name == cbUpdateBinderBinderType.Text).Select(b => b.BinderTypeId).DefaultIfEmpty().Single(),
+                        BinderType = BinderTypes.Where(s => s.Name == cbUpdateBinderBinderType.Text).Select(b => b.BinderTypeId).DefaultIfEmpty(Binders.Single(b => b.BinderGuid == BinderId).BinderTypeId).Single(),
                         ChargeCode = txtUpdateBinderChargeCode.Text,
                         YearEndDate = dtpUpdateBinderYearEndDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderYearEndDate.Value.ToUniversalTime(),
                         PeriodSequenceTypeId = (PeriodSequence)Enum.Parse(typeof(PeriodSequence), cbUpdateBinderPeriodType.Text),

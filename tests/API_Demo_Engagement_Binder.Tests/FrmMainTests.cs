@@ -195,6 +195,23 @@ namespace API_Demo_Engagement_Binder.Tests
         }
 
         [Fact]
+        public void UpdateBinder_KeepsATypeThatTheTypeListLeavesOut()
+        {
+            using (FormDriver ui = new FormDriver())
+            {
+                ui.Pick("cbCentralFileRooms", "Central Archive");
+                ui.Pick("cbCentralOrLocal", "Central");
+                ui.Login("ALICE", "alice1");
+                ui.Pick("cbUpdateBinder", "2019-900 - Acme Archive 2019");
+                Assert.Equal("", ui.Find<ComboBox>("cbUpdateBinderBinderType").Text);
+                ui.Click("btnUpdateBinder");
+
+                Assert.Empty(ui.Messages);
+                Assert.Equal(100, ui.Store.Binders.Single(b => b.BinderId == "2019-900").BinderTypeId);
+            }
+        }
+
+        [Fact]
         public void AssignStaff_AssignsCheckedStaffAndUnassignsCheckedRows()
         {
             using (FormDriver ui = LoggedIn())
