@@ -1007,6 +1007,14 @@ namespace API_Demo_Engagement_Binder
             }
         }
 
+        /// <summary>
+        /// The picker's date in UTC, or no date when the picker shows blank.
+        /// </summary>
+        private static DateTime? PickedDate(DateTimePicker picker)
+        {
+            return picker.CustomFormat == " " ? (DateTime?)null : picker.Value.ToUniversalTime();
+        }
+
         private void btnUpdateBinder_Click(object sender, EventArgs e)
         {
             try
@@ -1023,18 +1031,18 @@ namespace API_Demo_Engagement_Binder
                         Description = txtUpdateBinderDescription.Text,
                         BinderType = BinderTypes.Where(s => s.Name == cbUpdateBinderBinderType.Text).Select(b => b.BinderTypeId).DefaultIfEmpty(Binders.Single(b => b.BinderGuid == BinderId).BinderTypeId).Single(),
                         ChargeCode = txtUpdateBinderChargeCode.Text,
-                        YearEndDate = dtpUpdateBinderYearEndDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderYearEndDate.Value.ToUniversalTime(),
+                        YearEndDate = PickedDate(dtpUpdateBinderYearEndDate),
                         PeriodSequenceTypeId = (PeriodSequence)Enum.Parse(typeof(PeriodSequence), cbUpdateBinderPeriodType.Text),
                         PeriodNumber = int.Parse(cbUpdateBinderPeriod.Text),
-                        BeginningDate = dtpUpdateBinderBeginningDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderBeginningDate.Value.ToUniversalTime(),
-                        EndingDate = dtpUpdateBinderEndingDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderEndingDate.Value.ToUniversalTime(),
-                        ReportReleaseDate = dtpUpdateBinderReportReleaseDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderReportReleaseDate.Value.ToUniversalTime(),
+                        BeginningDate = PickedDate(dtpUpdateBinderBeginningDate),
+                        EndingDate = PickedDate(dtpUpdateBinderEndingDate),
+                        ReportReleaseDate = PickedDate(dtpUpdateBinderReportReleaseDate),
                         DCD = dtpUpdateBinderDocumentCompletionDate.Value.ToUniversalTime(),
                         DCDOverridden = chkUpdateBinderDcdOverridden.Checked,
                         RetentionOverridden = chkUpdateBinderRetentionPeriodEndDate.Checked,
                         RetentionPeriodEndDate = dtpUpdateBinderRetentionPeriodEndDate.Value.ToUniversalTime(),
-                        DateOfReport = dtpUpdateBinderDateOfReport.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderDateOfReport.Value.ToUniversalTime(),
-                        DueDate = dtpUpdateBinderDueDate.CustomFormat == " " ? (DateTime?)null : dtpUpdateBinderDueDate.Value.ToUniversalTime(),
+                        DateOfReport = PickedDate(dtpUpdateBinderDateOfReport),
+                        DueDate = PickedDate(dtpUpdateBinderDueDate),
                         LeadPartner = cbUpdateBinderLeadPartner.Text,
                         DCDRLastChangedDate = DateTime.UtcNow,
                     };
