@@ -1060,7 +1060,7 @@ namespace API_Demo_Engagement_Binder
          * Assign Staff Methods
          */
 
-        private void cbAssignBinderBinders_DropDownClosed(object sender, EventArgs e)
+        private void cbAssignBinderStaffBinders_DropDownClosed(object sender, EventArgs e)
         {
             BinderResponseDto binder = (BinderResponseDto)cbAssignBinderStaffBinders.SelectedItem;
 
@@ -1140,7 +1140,7 @@ namespace API_Demo_Engagement_Binder
             btnAssignStaff.Enabled = false;
         }
 
-        private void btnAssignAll_Click(object sender, EventArgs e)
+        private void btnAssignStaff_Click(object sender, EventArgs e)
         {
             // Each click opens its own API context with the credentials currently typed.
             using (IApiContext apiContext = ApiFactory.CreateApiContext(MachineName, IsCentral, txtUserName.Text.ToUpper(),
@@ -2608,7 +2608,7 @@ namespace API_Demo_Engagement_Binder
             this.btnAssignStaff.TabIndex = 17;
             this.btnAssignStaff.Text = ">";
             this.btnAssignStaff.UseVisualStyleBackColor = true;
-            this.btnAssignStaff.Click += new EventHandler(this.btnAssignAll_Click);
+            this.btnAssignStaff.Click += new EventHandler(this.btnAssignStaff_Click);
             // 
             // lvAssignedBinderStaff
             // 
@@ -2650,7 +2650,7 @@ namespace API_Demo_Engagement_Binder
             this.cbAssignBinderStaffBinders.Name = "cbAssignBinderStaffBinders";
             this.cbAssignBinderStaffBinders.Size = new Size(197, 21);
             this.cbAssignBinderStaffBinders.TabIndex = 13;
-            this.cbAssignBinderStaffBinders.DropDownClosed += new EventHandler(this.cbAssignBinderBinders_DropDownClosed);
+            this.cbAssignBinderStaffBinders.DropDownClosed += new EventHandler(this.cbAssignBinderStaffBinders_DropDownClosed);
             // 
             // tpAssignTeam
             // 
