@@ -1090,7 +1090,7 @@ namespace API_Demo_Engagement_Binder
                     {
                     staffMember.ToString(),
                     this.Groups.FirstOrDefault(s => s.StaffGroupId == staffMember.StaffGroup.StaffGroupId)?.Name,
-                    this.Departments.FirstOrDefault(s => s.DepartmentId == (staffMember.Department == null ? (short?)null : staffMember.Department.DepartmentId))?.Name,
+                    this.Departments.FirstOrDefault(s => s.DepartmentId == staffMember.Department?.DepartmentId)?.Name,
                     this.Positions.FirstOrDefault(s => s.StaffPositionId == staffMember.Position.StaffPositionId)?.Name
                     })
                     {
@@ -1181,7 +1181,7 @@ namespace API_Demo_Engagement_Binder
                     {
                     staffMember.ToString(),
                     this.Groups.FirstOrDefault(s => s.StaffGroupId == staffMember.StaffGroup.StaffGroupId)?.Name,
-                    this.Departments.FirstOrDefault(s => s.DepartmentId == (staffMember.Department == null ? (short?)null : staffMember.Department.DepartmentId))?.Name,
+                    this.Departments.FirstOrDefault(s => s.DepartmentId == staffMember.Department?.DepartmentId)?.Name,
                     this.Positions.FirstOrDefault(s => s.StaffPositionId == staffMember.Position.StaffPositionId)?.Name
                     })
                     {
@@ -1202,9 +1202,9 @@ namespace API_Demo_Engagement_Binder
                 BulkUnassignStaffRequestDto request = new BulkUnassignStaffRequestDto();
 
                 List<(BinderGuid binder, StaffGuid staff)> binderStaff = new List<(BinderGuid binder, StaffGuid staff)>();
-                foreach (object checkedItem in lvAssignedBinderStaff.CheckedItems)
+                foreach (ListViewItem checkedItem in lvAssignedBinderStaff.CheckedItems)
                 {
-                    BinderStaffAssignedResponseDto staffMember = (BinderStaffAssignedResponseDto)((ListViewItem)checkedItem).Tag;
+                    BinderStaffAssignedResponseDto staffMember = (BinderStaffAssignedResponseDto)checkedItem.Tag;
                     // Every checked row is paired with the currently selected binder.
                     binderStaff.Add((((BinderResponseDto)(cbAssignBinderStaffBinders.SelectedItem)).BinderGuid, staffMember.StaffGuid));
                 }
@@ -1221,7 +1221,7 @@ namespace API_Demo_Engagement_Binder
                     {
                     staffMember.ToString(),
                     this.Groups.FirstOrDefault(s => s.StaffGroupId == staffMember.StaffGroup.StaffGroupId)?.Name,
-                    this.Departments.FirstOrDefault(s => s.DepartmentId == (staffMember.Department == null ? (short? ) null : staffMember.Department.DepartmentId))?.Name,
+                    this.Departments.FirstOrDefault(s => s.DepartmentId == staffMember.Department?.DepartmentId)?.Name,
                     this.Positions.FirstOrDefault(s => s.StaffPositionId == staffMember.Position.StaffPositionId)?.Name
                     })
                     {
@@ -1361,9 +1361,9 @@ namespace API_Demo_Engagement_Binder
                 BulkUnassignTeamsRequestDto request = new BulkUnassignTeamsRequestDto();
                 List<(BinderGuid binder, TeamGuid team)> binderTeam = new List<(BinderGuid binder, TeamGuid team)>();
 
-                foreach (object checkedItem in lvAssignedBinderTeams.CheckedItems)
+                foreach (ListViewItem checkedItem in lvAssignedBinderTeams.CheckedItems)
                 {
-                    BinderTeamAssignedResponseDto team = (BinderTeamAssignedResponseDto)((ListViewItem)checkedItem).Tag;
+                    BinderTeamAssignedResponseDto team = (BinderTeamAssignedResponseDto)checkedItem.Tag;
                     binderTeam.Add((((BinderResponseDto)(cbAssignBinderTeamsBinders.SelectedItem)).BinderGuid, team.TeamGuid));
                 }
                 request.FileRoomId = FileRoomGuidId;
